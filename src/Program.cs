@@ -8,6 +8,7 @@ namespace AnsiToUni
   {
     static void Main(string[] args)
     {
+      Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
       if (args.Length == 1)
       {
         Console.WriteLine("Converting " + args[0] + " to Unicode.");
